@@ -47,7 +47,7 @@ namespace Dalvovia
 
                         break;
 
-                    case "float":
+                    case "single":
                         Object f1 = i.GetValue(info, null);
                         string f2 = f1 == null ? "0" : f1.ToString();
                         float tfloat;

@@ -87,6 +87,7 @@ namespace Dalvovia.Carry
             }
         }
 
+        [Newtonsoft.Json.JsonProperty("errCode")]
         public ErrorCode ErrorCode
         {
             get
