@@ -62,6 +62,7 @@ namespace Stubs
         readonly HttpListener listener = new HttpListener();
         readonly Random random = new Random();
         readonly SfService sf;
+        readonly EmsService ems;
 
         /// <summary>
         /// 已签发的运单，按单号
@@ -72,6 +73,7 @@ namespace Stubs
         {
             listener.Prefixes.Add("http://*:" + port + "/");
             sf = new SfService(this);
+            ems = new EmsService(this);
         }
 
         public void Start()
@@ -149,6 +151,8 @@ namespace Stubs
             {
                 case "/sf":
                     return sf.Answer(body);
+                case "/ems":
+                    return ems.Answer(body);
                 default:
                     Reply notFound = Reply.Text("text/plain; charset=utf-8", "not found: " + request.Url);
                     notFound.Status = 404;

@@ -24,7 +24,9 @@ namespace Dalvovia.EMS
                 String signature = Base64.EncodeBase64(XMLHelper.Serialize(input));
                 String output = getPrintDatas.getBillNoBySys(signature);
                 String xml = Base64.DecodeBase64(output);
-                return XMLHelper.Deserialize(xml, typeof(GetEMSOrderOutput)) as GetEMSOrderOutput;
+                GetEMSOrderOutput reply = XMLHelper.Deserialize(xml, typeof(GetEMSOrderOutput)) as GetEMSOrderOutput;
+                // A reply whose result is not 0 carries no bill numbers, so it is a failure too.
+                return reply.result == "0" ? reply : null;
             }
             catch (Exception ex)
             {
