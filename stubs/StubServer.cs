@@ -63,6 +63,7 @@ namespace Stubs
         readonly Random random = new Random();
         readonly SfService sf;
         readonly EmsService ems;
+        readonly JddjService jddj;
 
         /// <summary>
         /// 已签发的运单，按单号
@@ -74,6 +75,7 @@ namespace Stubs
             listener.Prefixes.Add("http://*:" + port + "/");
             sf = new SfService(this);
             ems = new EmsService(this);
+            jddj = new JddjService(this);
         }
 
         public void Start()
@@ -153,6 +155,8 @@ namespace Stubs
                     return sf.Answer(body);
                 case "/ems":
                     return ems.Answer(body);
+                case "/jddj":
+                    return jddj.Answer(request.QueryString, body);
                 default:
                     Reply notFound = Reply.Text("text/plain; charset=utf-8", "not found: " + request.Url);
                     notFound.Status = 404;
