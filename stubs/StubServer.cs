@@ -64,6 +64,7 @@ namespace Stubs
         readonly SfService sf;
         readonly EmsService ems;
         readonly JddjService jddj;
+        readonly TrackingService tracking;
 
         /// <summary>
         /// 已签发的运单，按单号
@@ -76,6 +77,7 @@ namespace Stubs
             sf = new SfService(this);
             ems = new EmsService(this);
             jddj = new JddjService(this);
+            tracking = new TrackingService(this);
         }
 
         public void Start()
@@ -149,6 +151,15 @@ namespace Stubs
         Reply Answer(HttpListenerRequest request)
         {
             string body = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
+            switch (request.Url.Host)
+            {
+                case "www.kuaidi100.com":
+                    return tracking.Kuaidi100(request.QueryString);
+                case "www.aikuaidi.cn":
+                    return tracking.Aikuaidi(request.QueryString);
+                case "my.kiees.cn":
+                    return tracking.Page(request.QueryString);
+            }
             switch (request.Url.AbsolutePath)
             {
                 case "/sf":
@@ -157,6 +168,8 @@ namespace Stubs
                     return ems.Answer(body);
                 case "/jddj":
                     return jddj.Answer(request.QueryString, body);
+                case "/express/query":
+                    return tracking.Aliyun(request.Headers["Authorization"], request.QueryString);
                 default:
                     Reply notFound = Reply.Text("text/plain; charset=utf-8", "not found: " + request.Url);
                     notFound.Status = 404;

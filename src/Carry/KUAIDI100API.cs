@@ -26,6 +26,8 @@ namespace Dalvovia.Carry
             string Status = "0";
            
             string content = sr.ReadToEnd();
+            // Closing the response frees its connection; left open, a third call to the same host times out.
+            wResponse.Close();
             int x1 = content.IndexOf("[{");
             int y1 = content.IndexOf("}]");
             if (x1 >= 0 && y1 >= 0)
@@ -55,6 +57,7 @@ namespace Dalvovia.Carry
                                                                             System.Text.Encoding.GetEncoding("gb2312"));
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.Load(reader);
+            response.Close();
 
 
             string content = doc.GetElementbyId("channel").ChildNodes[0].InnerText;

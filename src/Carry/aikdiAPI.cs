@@ -40,6 +40,8 @@ namespace Dalvovia.Carry
             string Status = "0";
             string Errcode = "";
             string content = sr.ReadToEnd();
+            // Closing the response frees its connection; left open, a third call to the same host times out.
+            wResponse.Close();
             int x1 = content.IndexOf("[{");
             int y1 = content.IndexOf("}]");
             int s1 = content.IndexOf("status");
@@ -67,6 +69,7 @@ namespace Dalvovia.Carry
                                                                             System.Text.Encoding.GetEncoding("gb2312"));
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
             doc.Load(reader);
+            response.Close();
 
 
             string content = doc.GetElementbyId("channel").ChildNodes[0].InnerText;
@@ -108,6 +111,7 @@ namespace Dalvovia.Carry
                 System.IO.StreamReader sr = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8"));
 
                 string AskText = sr.ReadToEnd();
+                wResponse.Close();
 
                 // The reply is mapped onto Result by Json.NET. A body of "null" gives a null
                 // result with an empty rMsg.
