@@ -129,10 +129,25 @@ namespace Dalvovia
                 }
             };
             // ResultType was set to Success just above, so the label print data is always sent
-            // once bill numbers were obtained.
+            // once bill numbers were obtained; a send that fails or reports an error then gives Error or Fail.
             if (result.ResultType == ResultType.Success)
             {
                  sendOrderInput = EmsApi.SendOrder(baseinfo.OrderUri, eMSOrderInput1, ref rmsg);
+                 if (sendOrderInput == null)
+                 {
+                     result.ResultType = ResultType.Error;
+                     result.Msg = rmsg;
+                 }
+                 else if (sendOrderInput.result != "0")
+                 {
+                     result.ResultType = ResultType.Fail;
+                     result.Msg = sendOrderInput.errorCode + ":" + sendOrderInput.errorDesc;
+                 }
+                 else if (sendOrderInput.assignIds != null && sendOrderInput.assignIds.Count > 0)
+                 {
+                     result.ResultType = ResultType.Fail;
+                     result.Msg = sendOrderInput.assignIds[0].dErrorCode + ":" + sendOrderInput.assignIds[0].dataError;
+                 }
             }
             return result;
         }

@@ -6,8 +6,8 @@ using System.Xml;
 namespace Dalvovia
 {
     /// <summary>
-    /// Fills "{{Type.Prop}}"-style placeholders from an object's public instance properties, and
-    /// finds a key's first value in XML.
+    /// Fills "{{Type.Prop}}"-style placeholders in an XML template from an object's public instance
+    /// properties, and finds a key's first value in XML.
     /// </summary>
     public class StringFactory
     {
@@ -43,7 +43,8 @@ namespace Dalvovia
                 {
                     case "string":
                         Object s1 = i.GetValue(info, null);
-                        v = s1 == null ? "" : s1.ToString();
+                        // The templates are XML requests, so text is escaped to stay inside its attribute or element.
+                        v = s1 == null ? "" : System.Security.SecurityElement.Escape(s1.ToString());
 
                         break;
 

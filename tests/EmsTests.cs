@@ -43,5 +43,15 @@ namespace Dalvovia.Tests
             none["billNoAmount"] = "0";
             Assert.Equal(ResultType.Error, new CarryOrder(stub.BaseInfo(CarryType.EMS, "ems", none)).GetOrder(StubFixture.Order()).ResultType);
         }
+
+        [Fact]
+        public void PrintDataTheCarrierRejectsGivesFail()
+        {
+            SortedDictionary<string, string> two = AppPram();
+            two["billNoAmount"] = "2";
+            GetOrderResultInfo result = new CarryOrder(stub.BaseInfo(CarryType.EMS, "ems", two)).GetOrder(StubFixture.Order());
+            Assert.Equal(ResultType.Fail, result.ResultType);
+            Assert.StartsWith("B001:运单号不存在:", result.Msg);
+        }
     }
 }

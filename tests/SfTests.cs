@@ -31,6 +31,18 @@ namespace Dalvovia.Tests
         }
 
         [Fact]
+        public void QuotesAndBracketsInOrderTextReachTheCarrierAsTyped()
+        {
+            GetOrderInfo info = StubFixture.Order();
+            info.Contact = "O'Neil";
+            info.Bz = "<易碎> & \"轻放\"";
+            GetOrderResultInfo result = new CarryOrder(stub.BaseInfo(CarryType.SF, "sf")).GetOrder(info);
+            Assert.Equal(ResultType.Success, result.ResultType);
+            Assert.Equal(info.Bz, result.Bz);
+            Assert.Equal("O'Neil 中关村2号", stub.Server.Waybills[result.KDjlbh].Receiver);
+        }
+
+        [Fact]
         public void OrderWithoutAddressFails()
         {
             GetOrderInfo info = StubFixture.Order();

@@ -29,6 +29,11 @@ namespace Dalvovia.Tests
 
             param.AppCode = "";
             Assert.Equal("没有信息", new AliYunKuaiDi().QueryKauiDiWuliu(param)[2]);
+
+            param.RequestUrl = "http://127.0.0.1:1/express/query";
+            string[] refused = new AliYunKuaiDi().QueryKauiDiWuliu(param);
+            Assert.Null(refused[0]);
+            Assert.NotEmpty(refused[2]);
         }
 
         [Fact]

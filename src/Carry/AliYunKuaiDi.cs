@@ -12,7 +12,7 @@ namespace Dalvovia.Carry
     {
         /// <summary>
         /// Returns four slots: [0] status, [1] tracking list JSON, [2] msg, [3] deliverystatus.
-        /// When the body is empty, only [2] is set.
+        /// When the body is empty or no reply came, only [2] is set.
         /// </summary>
         public string[] QueryKauiDiWuliu(AliYunKuaiDiParamInfo paraminfo)
         {
@@ -54,8 +54,13 @@ namespace Dalvovia.Carry
             catch (WebException ex)
             {
                 // Reading ex.Response lets an HTTP error reply still be parsed for its status and
-                // msg. A failure with no response leaves this null.
+                // msg. A failure with no response gives its message in [2].
                 httpWebResponse = (HttpWebResponse)ex.Response;
+                if (httpWebResponse == null)
+                {
+                    resultinfo[2] = ex.Message;
+                    return resultinfo;
+                }
             }
             using (System.IO.Stream responseStream = httpWebResponse.GetResponseStream())
             {
