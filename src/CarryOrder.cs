@@ -143,7 +143,7 @@ namespace Dalvovia
                      result.ResultType = ResultType.Fail;
                      result.Msg = sendOrderInput.errorCode + ":" + sendOrderInput.errorDesc;
                  }
-                 else if (sendOrderInput.assignIds != null && sendOrderInput.assignIds.Count > 0)
+                 else if (sendOrderInput.assignIds.Count > 0)
                  {
                      result.ResultType = ResultType.Fail;
                      result.Msg = sendOrderInput.assignIds[0].dErrorCode + ":" + sendOrderInput.assignIds[0].dataError;
