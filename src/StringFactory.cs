@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Xml;
 
@@ -103,8 +102,6 @@ namespace Dalvovia
 
                     case "sorteddictionary`2":
 
-                        var tt = (SortedDictionary<string, string>)i.GetValue(info, null);
-
                         break;
 
 
@@ -174,10 +171,9 @@ namespace Dalvovia
                 {
                     if (node.HasChildNodes)       // 判断是否有子节点。如果存在，则进入递归查询。
                     {
-                        foreach (Object node_child in node.ChildNodes)
+                        foreach (XmlNode node_child in node.ChildNodes)
                         {
-                            XmlNode node_child_2 = (XmlNode)node_child;
-                            FindValueByNode(node_child_2, Key, FindBQ, FindSX, ref resultstr);
+                            FindValueByNode(node_child, Key, FindBQ, FindSX, ref resultstr);
                             // An empty result counts as not found, so a matching element with
                             // empty text does not stop the search.
                             if (!string.IsNullOrEmpty(resultstr)) return;
@@ -201,10 +197,9 @@ namespace Dalvovia
                     {
                         if (node.HasChildNodes)       // 如果不存在，判断是否有子节点。如果存在，则进入递归查询。
                         {
-                            foreach (Object node_child in node.ChildNodes)
+                            foreach (XmlNode node_child in node.ChildNodes)
                             {
-                                XmlNode node_child_2 = (XmlNode)node_child;
-                                FindValueByNode(node_child_2, Key, FindBQ, FindSX, ref resultstr);
+                                FindValueByNode(node_child, Key, FindBQ, FindSX, ref resultstr);
                                 if (!string.IsNullOrEmpty(resultstr)) return;
                             }
                         }
