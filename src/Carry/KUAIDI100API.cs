@@ -28,16 +28,16 @@ namespace Dalvovia.Carry
             string content = sr.ReadToEnd();
             // Closing the response frees its connection; left open, a third call to the same host times out.
             wResponse.Close();
-            int x1 = content.IndexOf("[{");
-            int y1 = content.IndexOf("}]");
-            if (x1 >= 0 && y1 >= 0)
+            int listStart = content.IndexOf("[{");
+            int listEnd = content.IndexOf("}]");
+            if (listStart >= 0 && listEnd >= 0)
             {
-                // The length adds 2 so the closing "}]" is included: x1=10 and y1=50 take 42
+                // The length adds 2 so the closing "}]" is included: listStart=10 and listEnd=50 take 42
                 // characters.
-                express = content.Substring(x1, y1 - x1 + 2);
-                // Reads one character at a fixed offset after the list, e.g. index 62 when y1=50.
+                express = content.Substring(listStart, listEnd - listStart + 2);
+                // Reads one character at a fixed offset after the list, e.g. index 62 when listEnd=50.
                 // Only "3" maps to "1"; everything else maps to "0".
-                Status = content.Substring(y1 + 12, 1);
+                Status = content.Substring(listEnd + 12, 1);
                 if (Status == "3")
                     Status = "1";
                 else

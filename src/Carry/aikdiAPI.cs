@@ -33,7 +33,6 @@ namespace Dalvovia.Carry
             System.Net.WebRequest wRequest = System.Net.WebRequest.Create(uri);
             System.Net.WebResponse wResponse = wRequest.GetResponse();
             System.IO.Stream stream = wResponse.GetResponseStream();
-            System.Text.Encoding code = System.Text.Encoding.UTF8;
             System.IO.StreamReader sr = new System.IO.StreamReader(stream);
 
             string express = "";
@@ -42,18 +41,18 @@ namespace Dalvovia.Carry
             string content = sr.ReadToEnd();
             // Closing the response frees its connection; left open, a third call to the same host times out.
             wResponse.Close();
-            int x1 = content.IndexOf("[{");
-            int y1 = content.IndexOf("}]");
-            int s1 = content.IndexOf("status");
-            int ercode = content.IndexOf("errCode");
-            if (x1 >= 0 && y1 >= 0)
+            int listStart = content.IndexOf("[{");
+            int listEnd = content.IndexOf("}]");
+            int statusStart = content.IndexOf("status");
+            int errCodeStart = content.IndexOf("errCode");
+            if (listStart >= 0 && listEnd >= 0)
             {
                 // Status and error code are single characters at fixed offsets. The offset of 8
                 // skips the 6 letters of "status" plus two characters, and 9 does the same for the
                 // 7 letters of "errCode".
-                express = content.Substring(x1, y1 - x1 + 2);
-                Status = content.Substring(s1+8, 1);
-                Errcode = content.Substring(ercode+9, 1);
+                express = content.Substring(listStart, listEnd - listStart + 2);
+                Status = content.Substring(statusStart+8, 1);
+                Errcode = content.Substring(errCodeStart+9, 1);
             }
             resinfo[0] = Status;
             resinfo[1] = express;
@@ -92,7 +91,6 @@ namespace Dalvovia.Carry
 
                 string ord = kd.Ord;                      //是否排序
                 string show = kd.Show;
-                string[] resinfo = new string[3];                  //返回格式
                 string uri = "http://www.aikuaidi.cn/rest/?key=YOUR_AIKUAIDI_KEY&order=" + order + "&id=" + id;
                 if (!string.IsNullOrEmpty(ord))
                 {
@@ -110,15 +108,15 @@ namespace Dalvovia.Carry
                 System.IO.Stream stream = wResponse.GetResponseStream();
                 System.IO.StreamReader sr = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8"));
 
-                string AskText = sr.ReadToEnd();
+                string content = sr.ReadToEnd();
                 wResponse.Close();
 
                 // The reply is mapped onto Result by Json.NET. A body of "null" gives a null
                 // result with an empty rMsg.
-                Result Obj = Newtonsoft.Json.JsonConvert.DeserializeObject(AskText, typeof(Result)) as Result;  //返回的对象
+                Result result = Newtonsoft.Json.JsonConvert.DeserializeObject<Result>(content);  //返回的对象
 
                 rMsg = "";
-                return Obj;
+                return result;
             }
             catch (Exception ex)
             {
