@@ -63,7 +63,7 @@ namespace Dalvovia
                 {
                     ResultType = ResultType.Error,
                     Msg = ErrorMsg.E1002("开单", "", ex)
-                }; ;
+                };
             }
         }
         /// <summary>
@@ -104,8 +104,8 @@ namespace Dalvovia
             result.KDjlbh = bills;
 
             //发送面单
-            Dalvovia.EMS.SendOrderInputOutput sendOrderInput = new Dalvovia.EMS.SendOrderInputOutput();
-            Dalvovia.EMS.SendOrderInput eMSOrderInput1 = new Dalvovia.EMS.SendOrderInput()
+            Dalvovia.EMS.SendOrderInputOutput sendOrderOutput;
+            Dalvovia.EMS.SendOrderInput sendOrderInput = new Dalvovia.EMS.SendOrderInput()
             {
                 printKind = "2",//打印
                 appKey = baseinfo.AppPram["appKey"],
@@ -132,21 +132,21 @@ namespace Dalvovia
             // once bill numbers were obtained; a send that fails or reports an error then gives Error or Fail.
             if (result.ResultType == ResultType.Success)
             {
-                 sendOrderInput = EmsApi.SendOrder(baseinfo.OrderUri, eMSOrderInput1, ref rmsg);
-                 if (sendOrderInput == null)
+                 sendOrderOutput = EmsApi.SendOrder(baseinfo.OrderUri, sendOrderInput, ref rmsg);
+                 if (sendOrderOutput == null)
                  {
                      result.ResultType = ResultType.Error;
                      result.Msg = rmsg;
                  }
-                 else if (sendOrderInput.result != "0")
+                 else if (sendOrderOutput.result != "0")
                  {
                      result.ResultType = ResultType.Fail;
-                     result.Msg = sendOrderInput.errorCode + ":" + sendOrderInput.errorDesc;
+                     result.Msg = sendOrderOutput.errorCode + ":" + sendOrderOutput.errorDesc;
                  }
-                 else if (sendOrderInput.assignIds.Count > 0)
+                 else if (sendOrderOutput.assignIds.Count > 0)
                  {
                      result.ResultType = ResultType.Fail;
-                     result.Msg = sendOrderInput.assignIds[0].dErrorCode + ":" + sendOrderInput.assignIds[0].dataError;
+                     result.Msg = sendOrderOutput.assignIds[0].dErrorCode + ":" + sendOrderOutput.assignIds[0].dataError;
                  }
             }
             return result;

@@ -21,8 +21,8 @@ namespace Dalvovia.EMS
             {
                 getPrintDatas getPrintDatas = new getPrintDatas();
                 getPrintDatas.Url = url;
-                String signature = Base64.EncodeBase64(XMLHelper.Serialize(input));
-                String output = getPrintDatas.getBillNoBySys(signature);
+                String xmlInfo = Base64.EncodeBase64(XMLHelper.Serialize(input));
+                String output = getPrintDatas.getBillNoBySys(xmlInfo);
                 String xml = Base64.DecodeBase64(output);
                 GetEMSOrderOutput reply = XMLHelper.Deserialize(xml, typeof(GetEMSOrderOutput)) as GetEMSOrderOutput;
                 // A reply whose result is not 0 carries no bill numbers, so it is a failure too.
@@ -47,11 +47,11 @@ namespace Dalvovia.EMS
             {
                 getPrintDatas getPrintDatas = new getPrintDatas();
                 getPrintDatas.Url = url;
-                String signature = Base64.EncodeBase64(XMLHelper.Serialize(info));
+                String xmlInfo = Base64.EncodeBase64(XMLHelper.Serialize(info));
                 //获取返回值
-                String output = getPrintDatas.updatePrintEMSDatas(signature);
-                String xml1 = Base64.DecodeBase64(output);
-              return  XMLHelper.Deserialize(xml1, typeof(SendOrderInputOutput)) as SendOrderInputOutput;
+                String output = getPrintDatas.updatePrintEMSDatas(xmlInfo);
+                String xml = Base64.DecodeBase64(output);
+              return  XMLHelper.Deserialize(xml, typeof(SendOrderInputOutput)) as SendOrderInputOutput;
                
             }
             catch (Exception ex)

@@ -54,16 +54,16 @@ namespace Dalvovia.SF
             switch (StringFactory.GetXMLPram(result, "Head", true, false))
             {
                 case "OK":
-                    SortedDictionary<string, string> AapPram = new SortedDictionary<string, string>();
-                    AapPram.Add("origincode", StringFactory.GetXMLPram(result, "origincode", false, true));
-                    AapPram.Add("destcode", StringFactory.GetXMLPram(result, "destcode", false, true));
+                    SortedDictionary<string, string> appPram = new SortedDictionary<string, string>();
+                    appPram.Add("origincode", StringFactory.GetXMLPram(result, "origincode", false, true));
+                    appPram.Add("destcode", StringFactory.GetXMLPram(result, "destcode", false, true));
 
                     order = new GetOrderResultInfo()
                     {
                         ResultType = ResultType.Success,
                         KDjlbh = StringFactory.GetXMLPram(result, "mailno", false, true),
                         Bz = StringFactory.GetXMLPram(result, "remark", false, true),
-                        AppPram = AapPram,
+                        AppPram = appPram,
                     };
                     break;
                 case "ERR":
@@ -103,16 +103,16 @@ namespace Dalvovia.SF
             switch (StringFactory.GetXMLPram(result, "Head", true, false))
             {
                 case "OK":
-                    SortedDictionary<string, string> AapPram = new SortedDictionary<string, string>();
-                    AapPram.Add("origincode", StringFactory.GetXMLPram(result, "origincode", false, true));
-                    AapPram.Add("destcode", StringFactory.GetXMLPram(result, "destcode", false, true));
+                    SortedDictionary<string, string> appPram = new SortedDictionary<string, string>();
+                    appPram.Add("origincode", StringFactory.GetXMLPram(result, "origincode", false, true));
+                    appPram.Add("destcode", StringFactory.GetXMLPram(result, "destcode", false, true));
 
                     order = new GetOrderResultInfo()
                     {
                         ResultType = ResultType.Success,
                         KDjlbh = StringFactory.GetXMLPram(result, "mailno", false, true),
                         Bz = StringFactory.GetXMLPram(result, "remark", false, true),
-                        AppPram = AapPram,
+                        AppPram = appPram,
                     };
                     break;
                 case "ERR":
