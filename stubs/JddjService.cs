@@ -1,7 +1,6 @@
 // Stand-in for JD Daojia's delivery open API; no part of the library.
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs
@@ -47,7 +46,7 @@ namespace Stubs
                     ["result"] = new JObject() { ["deliveryOrderNo"] = number, ["srcOrderNo"] = srcOrderNo, ["status"] = "2" }
                 };
             }
-            return Reply.Text("application/json; charset=utf-8", answer.ToString(Formatting.None));
+            return Reply.Json(answer);
         }
 
         /// <summary>

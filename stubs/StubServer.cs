@@ -6,6 +6,8 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Stubs
 {
@@ -43,6 +45,11 @@ namespace Stubs
         public static Reply Text(string contentType, string text, Encoding encoding = null)
         {
             return new Reply() { ContentType = contentType, Body = (encoding ?? Encoding.UTF8).GetBytes(text) };
+        }
+
+        public static Reply Json(JObject answer)
+        {
+            return Text("application/json; charset=utf-8", answer.ToString(Formatting.None));
         }
 
         public static Reply Soap(XElement body)

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
 using System.Text;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Stubs
@@ -32,11 +31,6 @@ namespace Stubs
             return new JArray(events.Select(e => new JObject() { [timeKey] = e.Time.ToString(TimeFormat), [textKey] = e.Text }));
         }
 
-        static Reply Json(JObject answer)
-        {
-            return Reply.Text("application/json; charset=utf-8", answer.ToString(Formatting.None));
-        }
-
         /// <summary>
         /// Aliyun market express query: GET /express/query?number=&amp;type=, header Authorization "APPCODE code".
         /// </summary>
@@ -48,9 +42,9 @@ namespace Stubs
             string number = query["number"] ?? "";
             Waybill waybill = Find(number);
             if (number == "")
-                return Json(new JObject() { ["status"] = "201", ["msg"] = "快递单号为空" });
+                return Reply.Json(new JObject() { ["status"] = "201", ["msg"] = "快递单号为空" });
             if (waybill == null)
-                return Json(new JObject() { ["status"] = "205", ["msg"] = "没有信息" });
+                return Reply.Json(new JObject() { ["status"] = "205", ["msg"] = "没有信息" });
             JObject result = new JObject()
             {
                 ["number"] = number,
@@ -58,7 +52,7 @@ namespace Stubs
                 ["list"] = Events(Enumerable.Reverse(waybill.Events), "time", "status"),
                 ["deliverystatus"] = "1"
             };
-            return Json(new JObject() { ["status"] = "0", ["msg"] = "ok", ["result"] = result });
+            return Reply.Json(new JObject() { ["status"] = "0", ["msg"] = "ok", ["result"] = result });
         }
 
         /// <summary>
@@ -67,7 +61,7 @@ namespace Stubs
         public Reply Kuaidi100(NameValueCollection query)
         {
             Waybill waybill = Find(query["postid"]);
-            return Json(new JObject()
+            return Reply.Json(new JObject()
             {
                 ["message"] = waybill == null ? "快递单号不存在" : "ok",
                 ["nu"] = query["postid"],
@@ -88,7 +82,7 @@ namespace Stubs
             IEnumerable<WaybillEvent> events = waybill == null ? new WaybillEvent[0] : waybill.Events.OrderBy(e => e.Time);
             if (query["ord"] == "desc")
                 events = events.Reverse();
-            return Json(new JObject()
+            return Reply.Json(new JObject()
             {
                 ["id"] = query["id"],
                 ["name"] = waybill == null ? "" : waybill.Carrier,
